@@ -40,4 +40,25 @@ namespace stomp.objects
         public string commentDate { get { return commentdate; } set { commentdate = value; } }
         public string commentStory { get { return commentstory; } set { commentstory = value; } }
     }
+
+    /// <summary>
+    /// One story as its own page gives it: the time, the text and the extra picture addresses.
+    /// newsExtraPicture stays null when the story has no extra pictures.
+    /// </summary>
+    public class expandedNewsObject
+    {
+        private string newstime;
+        private string newsstory;
+        private string newslink;
+        private string[] newsextrapicture;
+        private int picturecount;
+        private int newscomment;
+
+        public string newsTime { get { return newstime; } set { newstime = value; } }
+        public string newsStory { get { return newsstory; } set { newsstory = value; } }
+        public string newsLink { get { return newslink; } set { newslink = value; } }
+        public string[] newsExtraPicture { get { return newsextrapicture; } set { newsextrapicture = value; } }
+        public int Picturecount { get { return picturecount; } set { picturecount = value; } }
+        public int newsComment { get { return newscomment; } set { newscomment = value; } }
+    }
 }
