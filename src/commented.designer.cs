@@ -217,6 +217,7 @@ namespace stomp
 
         public void generateSliderListSummary(int page)
         {
+            int previousPage = currentPage;
             currentPage = page;
             iconPageNumber.Image = utilities.drawPageNumber(currentPage, isVGA);
 
@@ -224,11 +225,16 @@ namespace stomp
 
             Application.DoEvents();
             Cursor.Current = Cursors.WaitCursor;
-            summaryNewsList = utilities.getSummaryNews("http://singaporeseen.stomp.com.sg/stomp/sgseen/4120", currentPage, "<div class=\"innertube\">", "<div class=\"category_pagination\">");
+            List<summaryNewsObject> pageNewsList = utilities.getSummaryNews("http://singaporeseen.stomp.com.sg/stomp/sgseen/4120", currentPage, "<div class=\"innertube\">", "<div class=\"category_pagination\">");
             Cursor.Current = Cursors.Default;
 
-            if (summaryNewsList == null)
+            if (pageNewsList == null)
+            {
+                currentPage = previousPage;
+                iconPageNumber.Image = utilities.drawPageNumber(currentPage, isVGA);
                 return;
+            }
+            summaryNewsList = pageNewsList;
 
             sliderList1.TopIndex = 0;
             sliderList1.Clear();
@@ -265,36 +271,37 @@ namespace stomp
 
             loaded = true;
 
-            for (int i = 0; i < summaryNewsList.Count; i++)
+            List<IItem> pageItems = new List<IItem>(sliderList1.Items);
+            for (int i = 0; i < pageNewsList.Count; i++)
             {
-                ThreadPool.QueueUserWorkItem(new WaitCallback(getImageThread), i);
+                ThreadPool.QueueUserWorkItem(new WaitCallback(getImageThread), new object[] { pageNewsList[i], pageItems[i] });
                 Thread.Sleep(50);
                 Application.DoEvents();
             }
         }
 
-        public void getImageThread(object summaryListIndex)
+        public void getImageThread(object summaryListEntry)
         {
-            Bitmap img = utilities.getImageFromWeb(summaryNewsList[(int)summaryListIndex].fullNewsPicture.ToString(), "thumbs", isVGA);
-            summaryNewsList[(int)summaryListIndex].fullNewsPictureBitmap = img;
+            summaryNewsObject summaryNews = (summaryNewsObject)((object[])summaryListEntry)[0];
+            Bitmap img = utilities.getImageFromWeb(summaryNews.fullNewsPicture.ToString(), "thumbs", isVGA);
+            summaryNews.fullNewsPictureBitmap = img;
 
-            updateListImage((int)summaryListIndex);
+            updateListImage(summaryNews, (HeadlineCheckItem)((object[])summaryListEntry)[1]);
         }
 
-        private delegate void updateListImageDelegate(int thumbNailIndex);
+        private delegate void updateListImageDelegate(summaryNewsObject summaryNews, HeadlineCheckItem hItem);
 
-        private void updateListImage(int thumbNailIndex)
+        private void updateListImage(summaryNewsObject summaryNews, HeadlineCheckItem hItem)
         {
             if (InvokeRequired)
             {
-                Invoke(new updateListImageDelegate(updateListImage), new Object[] { thumbNailIndex });
+                Invoke(new updateListImageDelegate(updateListImage), new Object[] { summaryNews, hItem });
             }
             else
             {
-                HeadlineCheckItem hItem = (HeadlineCheckItem)sliderList1.Items[thumbNailIndex];
                 sliderList1.BeginUpdate();
-                if (summaryNewsList[thumbNailIndex].fullNewsPictureBitmap != null)
-                    hItem.Thumbnail = summaryNewsList[thumbNailIndex].fullNewsPictureBitmap;
+                if (summaryNews.fullNewsPictureBitmap != null)
+                    hItem.Thumbnail = summaryNews.fullNewsPictureBitmap;
                 sliderList1.EndUpdate();
             }
         }

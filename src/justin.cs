@@ -77,17 +77,18 @@ namespace stomp
         {
             // The page number and title are redrawn and pumped by DoEvents before the blocking
             // download, so the new page number shows while the download runs.
+            int previousPage = this.currentPage;
             this.currentPage = page;
             this.iconPageNumber.Image = utilities.drawPageNumber(this.currentPage, this.isVGA);
             this.updateTitle();
             Application.DoEvents();
             Cursor.Current = Cursors.WaitCursor;
-            this.summaryNewsList = utilities.getSummaryNews("http://singaporeseen.stomp.com.sg/stomp/sgseen/4112/more_stories.html", this.currentPage, "<div class=\"innertube\">", "<div class=\"category_pagination\">");
+            List<objects.summaryNewsObject> pageNewsList = utilities.getSummaryNews("http://singaporeseen.stomp.com.sg/stomp/sgseen/4112/more_stories.html", this.currentPage, "<div class=\"innertube\">", "<div class=\"category_pagination\">");
             Cursor.Current = Cursors.Default;
-            // On a null result the previous entries stay on screen, but currentPage and the page
-            // image already show the requested page.
-            if (this.summaryNewsList != null)
+            // On a null result the previous entries, currentPage and page image stay on screen.
+            if (pageNewsList != null)
             {
+                this.summaryNewsList = pageNewsList;
                 // Scrolls back to the top before clearing, so the new page starts at its first
                 // entry.
                 this.sliderList1.TopIndex = 0;
@@ -120,47 +121,54 @@ namespace stomp
                 this.sliderList1.EndUpdate();
                 this.loaded = true;
                 // Thumbnails are fetched only after EndUpdate, so every list item already exists
-                // when a worker indexes into sliderList1.Items.
-                for (int j = 0; j < this.summaryNewsList.Count; j++)
+                // when it is handed to a worker with its entry.
+                List<ARBOControls.PPC.SliderList.IItem> pageItems = new List<ARBOControls.PPC.SliderList.IItem>(this.sliderList1.Items);
+                for (int j = 0; j < pageNewsList.Count; j++)
                 {
                     // One background fetch per story, queued in list order. The 50 ms sleep and
                     // message pump between queues keep the screen responsive and let worker Invoke
                     // calls run. For example, 10 stories hold the UI thread for about 500 ms here.
-                    ThreadPool.QueueUserWorkItem(new WaitCallback(this.getImageThread), j);
+                    ThreadPool.QueueUserWorkItem(new WaitCallback(this.getImageThread), new object[] { pageNewsList[j], pageItems[j] });
                     Thread.Sleep(50);
                     Application.DoEvents();
                 }
             }
+            else
+            {
+                this.currentPage = previousPage;
+                this.iconPageNumber.Image = utilities.drawPageNumber(this.currentPage, this.isVGA);
+            }
         }
 
         /// <summary>
-        /// Runs on a thread-pool thread. The index is a position shared by summaryNewsList and
-        /// sliderList1, because items are added in the same order right after Clear.
+        /// Runs on a thread-pool thread. The state holds one entry of summaryNewsList and its
+        /// item in sliderList1, so a later load that replaces both leaves this worker's pair intact.
         /// </summary>
-        public void getImageThread(object summaryListIndex)
+        public void getImageThread(object summaryListEntry)
         {
-            Bitmap bitmap = utilities.getImageFromWeb(this.summaryNewsList[(int) summaryListIndex].fullNewsPicture.ToString(), "thumbs", this.isVGA);
-            this.summaryNewsList[(int) summaryListIndex].fullNewsPictureBitmap = bitmap;
-            this.updateListImage((int) summaryListIndex);
+            objects.summaryNewsObject summaryNews = ((object[]) summaryListEntry)[0] as objects.summaryNewsObject;
+            Bitmap bitmap = utilities.getImageFromWeb(summaryNews.fullNewsPicture.ToString(), "thumbs", this.isVGA);
+            summaryNews.fullNewsPictureBitmap = bitmap;
+            this.updateListImage(summaryNews, ((object[]) summaryListEntry)[1] as ARBOControls.PPC.SliderList.HeadlineCheckItem);
         }
 
-        private void updateListImage(int thumbNailIndex)
+        private void updateListImage(objects.summaryNewsObject summaryNews, ARBOControls.PPC.SliderList.HeadlineCheckItem item)
         {
             // The list control may only be touched on the thread that created it. Invoke blocks
             // the worker until the update has run on the UI thread.
             if (this.InvokeRequired)
             {
                 updateListImageDelegate method = new updateListImageDelegate(this.updateListImage);
-                base.Invoke(method, new object[] { thumbNailIndex });
+                base.Invoke(method, new object[] { summaryNews, item });
             }
             else
             {
-                ARBOControls.PPC.SliderList.HeadlineCheckItem item = this.sliderList1.Items[thumbNailIndex] as ARBOControls.PPC.SliderList.HeadlineCheckItem;
                 this.sliderList1.BeginUpdate();
-                // A null bitmap keeps the placeholder thumbnail set when the item was built.
-                if (this.summaryNewsList[thumbNailIndex].fullNewsPictureBitmap != null)
+                // A null bitmap keeps the placeholder thumbnail set when the item was built. An
+                // item that a later load has removed takes its picture unseen.
+                if (summaryNews.fullNewsPictureBitmap != null)
                 {
-                    item.Thumbnail = this.summaryNewsList[thumbNailIndex].fullNewsPictureBitmap;
+                    item.Thumbnail = summaryNews.fullNewsPictureBitmap;
                 }
                 this.sliderList1.EndUpdate();
             }
@@ -314,6 +322,6 @@ namespace stomp
             base.ResumeLayout(false);
         }
 
-        private delegate void updateListImageDelegate(int thumbNailIndex);
+        private delegate void updateListImageDelegate(objects.summaryNewsObject summaryNews, ARBOControls.PPC.SliderList.HeadlineCheckItem item);
     }
 }

@@ -243,12 +243,13 @@ namespace stomp
             Cursor.Current = Cursors.WaitCursor;
             // The two markers are passed to utilities.getSummaryNews along with the category
             // address and page number.
-            summaryNewsList = utilities.getSummaryNews(newURI, currentPage, "<div class=\"innertube\">", "<div class=\"category_pagination\">");
+            List<summaryNewsObject> pageNewsList = utilities.getSummaryNews(newURI, currentPage, "<div class=\"innertube\">", "<div class=\"category_pagination\">");
             Cursor.Current = Cursors.Default;
             
             // When the fetch returns null the old list stays on screen, but currentPage, newURI
             // and the page-number image have already moved to the requested page.
-            if (summaryNewsList == null) return;
+            if (pageNewsList == null) return;
+            summaryNewsList = pageNewsList;
 
             sliderList1.TopIndex = 0; // //Tells this object which element to start at
             sliderList1.Clear(); //Removes all items from the list
@@ -285,57 +286,59 @@ namespace stomp
             loaded = true;
 
             // Thumbnails are fetched only after EndUpdate so the list is already on screen with
-            // placeholder images. Each index is queued separately, with a 50 ms pause and a
-            // DoEvents between them, so the UI keeps pumping messages while the downloads start.
-            for (int i = 0; i < summaryNewsList.Count; i++)
+            // placeholder images. Each entry is queued separately with its row, with a 50 ms pause
+            // and a DoEvents between them, so the UI keeps pumping messages while the downloads
+            // start.
+            List<IItem> pageItems = new List<IItem>(sliderList1.Items);
+            for (int i = 0; i < pageNewsList.Count; i++)
             {//load images to each list item after the list is displayed
-                ThreadPool.QueueUserWorkItem(new WaitCallback(getImageThread), i);
+                ThreadPool.QueueUserWorkItem(new WaitCallback(getImageThread), new object[] { pageNewsList[i], pageItems[i] });
                 Thread.Sleep(50);
                 Application.DoEvents();
             }
 
         }
 
-        public void getImageThread(object summaryListIndex)
+        public void getImageThread(object summaryListEntry)
         {
             // Runs on a thread-pool thread, so it must not touch controls directly; the result is
             // handed to updateListImage, which marshals back to the UI thread. bitmaps[0] is the
             // list thumbnail and bitmaps[1] the large picture kept for the article view.
-            Bitmap[] bitmaps = utilities.getImageFromWeb(summaryNewsList[(int)summaryListIndex].fullNewsPicture.ToString(), isVGA);
-            summaryNewsList[(int)summaryListIndex].fullNewsPictureBitmap = bitmaps[0];
-            summaryNewsList[(int)summaryListIndex].fullNewsLargePictureBitmap = bitmaps[1];
-            updateListImage((int)summaryListIndex);
+            summaryNewsObject summaryNews = ((object[])summaryListEntry)[0] as summaryNewsObject;
+            Bitmap[] bitmaps = utilities.getImageFromWeb(summaryNews.fullNewsPicture.ToString(), isVGA);
+            summaryNews.fullNewsPictureBitmap = bitmaps[0];
+            summaryNews.fullNewsLargePictureBitmap = bitmaps[1];
+            updateListImage(summaryNews, ((object[])summaryListEntry)[1] as ARBOControls.PPC.SliderList.HeadlineCheckItem);
         }
 
-        private void updateListImage(int thumbNailIndex)
+        private void updateListImage(summaryNewsObject summaryNews, ARBOControls.PPC.SliderList.HeadlineCheckItem headLineCheckItem)
         {
             // Called from worker threads; Invoke re-enters this method on the UI thread with the
-            // same index before any control is touched.
+            // same entry and row before any control is touched.
             if (this.InvokeRequired)
             { 
                 updateListImageDelegate updateListImageCallback = new updateListImageDelegate(updateListImage);
-                Object[] args = new Object[1];
-                args[0] = thumbNailIndex;
+                Object[] args = new Object[2];
+                args[0] = summaryNews;
+                args[1] = headLineCheckItem;
                 this.Invoke(updateListImageCallback, args);
             }
             else
             {
-                // The index refers to the same position in both sliderList1.Items and
-                // summaryNewsList, so the list must not have been rebuilt in a different order
-                // between queuing and this call.
-                ARBOControls.PPC.SliderList.HeadlineCheckItem headLineCheckItem = sliderList1.Items[thumbNailIndex] as ARBOControls.PPC.SliderList.HeadlineCheckItem;
+                // The row is the one built for this entry, so a list rebuilt since, or the category
+                // list shown in its place, keeps its own rows.
                 sliderList1.BeginUpdate(); // Tells the list that you want to make some changes.
                 
                 // A failed download leaves the placeholder thumbnail in place instead of clearing
                 // it.
-                if (summaryNewsList[thumbNailIndex].fullNewsPictureBitmap != null)
-                    headLineCheckItem.Thumbnail = summaryNewsList[thumbNailIndex].fullNewsPictureBitmap;
+                if (summaryNews.fullNewsPictureBitmap != null)
+                    headLineCheckItem.Thumbnail = summaryNews.fullNewsPictureBitmap;
 
                 sliderList1.EndUpdate();
             }
         }
 
-        private delegate void updateListImageDelegate(int thumbNailIndex);
+        private delegate void updateListImageDelegate(summaryNewsObject summaryNews, ARBOControls.PPC.SliderList.HeadlineCheckItem headLineCheckItem);
 
         /// <summary>
         /// Takes the title colour from one pixel of the panel spacer image, so the title bar

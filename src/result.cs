@@ -9,9 +9,9 @@ namespace stomp
 {
     /// <summary>
     /// Screen for one story, with three tabs: the story itself, its comments and its extra
-    /// pictures. The comments and pictures tabs fill lazily, one page at a time. Before any tab is
-    /// switched, generateSliderListExpanded must have succeeded, because the tab handlers read
-    /// buttons and newsObject.
+    /// pictures. The comments and pictures tabs fill lazily, one page at a time. The tab handlers
+    /// read buttons and newsObject, so they do nothing until generateSliderListExpanded has loaded
+    /// a story.
     /// </summary>
     public class result : System.Windows.Forms.UserControl
     {
@@ -88,6 +88,7 @@ namespace stomp
 
         private void dockIcon1_Click(object sender, EventArgs e)
         {
+            if (newsObject == null) return;
             dockIcon1.Image = images.bottom_icons_left_on;
             dockIcon2.Image = buttons[0];
             dockIcon3.Image = buttons[2];
@@ -99,6 +100,7 @@ namespace stomp
 
         private void dockIcon2_Click(object sender, EventArgs e)
         {
+            if (newsObject == null) return;
             dockIcon1.Image = images.bottom_icons_left;
             dockIcon2.Image = buttons[1];
             dockIcon3.Image = buttons[2];
@@ -112,6 +114,7 @@ namespace stomp
 
         private void dockIcon3_Click(object sender, EventArgs e)
         {
+            if (newsObject == null) return;
             dockIcon1.Image = images.bottom_icons_left;
             dockIcon2.Image = buttons[0];
             dockIcon3.Image = buttons[3];
@@ -211,7 +214,7 @@ namespace stomp
             newsObject = utilities.getExpandedNews(summaryNewsObjectGlobal.fullNewsLink, startLimits, endLimits);
             Cursor.Current = Cursors.Default;
             // When the download fails the lists stay empty and only the story tab is visible, with
-            // its title left unchanged.
+            // its title left unchanged and the tabs not switching.
             if (newsObject == null) return;
 
             #region update some globals

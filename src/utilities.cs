@@ -79,6 +79,9 @@ namespace stomp
 
             string[] newsFiltered1 = cleanUpHTML(filterHTML(rawHTML, beginning[0], ending[0]), false);
             string[] newsFiltered2 = cleanUpHTML(filterHTML(rawHTML, beginning[1], ending[1]), true);
+            // A page without the story text is no story; one without the date shows none.
+            if (newsFiltered1 == null)
+                return null;
 
             expandedNewsObject newsItem = new expandedNewsObject();
 
@@ -86,7 +89,8 @@ namespace stomp
             StringBuilder newsStoryBuilder = new StringBuilder();
             StringBuilder pictureStoryBuilder = new StringBuilder();
             int extraPictureCounter = 0;
-            newsItem.newsTime = newsFiltered2[0];
+            if (newsFiltered2 != null)
+                newsItem.newsTime = newsFiltered2[0];
 
             // Story text runs up to the thumbnail marker line. The field after the marker starts
             // the picture text, and extraPictureCounter then points one field past it.
@@ -138,7 +142,7 @@ namespace stomp
             List<commentsObject> commentList = new List<commentsObject>();
 
             // The bound stops while count + 2 is still inside the array.
-            for (int count = 0; count < rawComments.Length - 3; count += 3)
+            for (int count = 0; count < rawComments.Length - 2; count += 3)
             {
                 commentsObject comment = new commentsObject();
                 // This removes every "on" in the date field, not only a leading word.
@@ -270,6 +274,8 @@ namespace stomp
             cleanHTML = myRegex.Replace(cleanHTML, "").Replace("\">", "\r\n").Replace("\r\n", "|");
             // Runs of two or more spaces are deleted entirely rather than shrunk to one space.
             cleanHTML = Regex.Replace(cleanHTML, "([ ][ ]+)", "");
+            if (cleanHTML == "")
+                return null;
             // Repeated separators collapse to one. The first character is dropped on the
             // assumption that the text starts with a separator.
             cleanHTML = Regex.Replace(cleanHTML, "([|][|]+)", "|").Remove(0, 1);
@@ -479,7 +485,9 @@ namespace stomp
             {
                 StringFormat stringFormat = new StringFormat();
                 stringFormat.Alignment = StringAlignment.Center;
-                g.DrawString(pageNumber.ToString(), new Font("Tahoma", fontSize, FontStyle.Regular), new SolidBrush(Color.White), new RectangleF(0, top, pageIcon.Width, pageIcon.Height), stringFormat);
+                using (Font font = new Font("Tahoma", fontSize, FontStyle.Regular))
+                using (SolidBrush brush = new SolidBrush(Color.White))
+                    g.DrawString(pageNumber.ToString(), font, brush, new RectangleF(0, top, pageIcon.Width, pageIcon.Height), stringFormat);
                 stringFormat.Dispose();
             }
             return pageIcon;
@@ -504,7 +512,9 @@ namespace stomp
                 {
                     StringFormat stringFormat = new StringFormat();
                     stringFormat.Alignment = StringAlignment.Center;
-                    g.DrawString(count[loop].ToString(), new Font("Arial", fontSize, FontStyle.Bold), new SolidBrush(Color.White), new RectangleF(0, top, backgrounds[loop].Width, backgrounds[loop].Height), stringFormat);
+                    using (Font font = new Font("Arial", fontSize, FontStyle.Bold))
+                    using (SolidBrush brush = new SolidBrush(Color.White))
+                        g.DrawString(count[loop].ToString(), font, brush, new RectangleF(0, top, backgrounds[loop].Width, backgrounds[loop].Height), stringFormat);
                     stringFormat.Dispose();
                 }
             }

@@ -1,7 +1,9 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ARBOControls.PPC.SliderList;
+using stomp.objects;
 using Xunit;
 
 namespace stomp.Tests
@@ -83,6 +85,88 @@ namespace stomp.Tests
                 "Missing dog found after three days | 750 views | 2 comments",
                 "Litterbug throws bag from a flat | 1150 views | 2 comments",
                 "Queue cutters at the taxi stand | 960 views | 1 comments" });
+        }
+
+        private static readonly string[][] pagedLists = {
+            new[] { "dockIcon1", "hottopics1" }, new[] { "dockIcon2", "justin1" }, new[] { "dockIcon3", "popular1" }, new[] { "dockIcon4", "commented1" } };
+
+        [Fact]
+        public void aFailedDownloadLeavesThePageShownAndItsStoriesOpen()
+        {
+            using (Form1 form = ui.open())
+            {
+                UserControl result = ui.field<UserControl>(form, "result1");
+                foreach (string[] paged in pagedLists)
+                {
+                    ui.click(form, paged[0]);
+                    UserControl view = ui.field<UserControl>(form, paged[1]);
+                    SliderList list = ui.field<SliderList>(view, "sliderList1");
+                    string[] page1 = ui.texts(list);
+                    using (new line())
+                        ui.click(view, "iconPageNext");
+                    Assert.Equal(1, ui.field<int>(view, "currentPage"));
+                    Assert.Equal(page1, ui.texts(list));
+                    ui.clickItem(list, 0);
+                    Assert.Equal(page1[0].Split('|')[0].Trim(), ui.field<Label>(result, "titleScreen1").Text);
+                    ui.click(result, "iconBack");
+                }
+
+                ui.click(form, "dockIcon5");
+                UserControl more = ui.field<UserControl>(form, "more1");
+                SliderList stories = ui.field<SliderList>(more, "sliderList1");
+                ui.clickItem(stories, 6);
+                using (new line())
+                    ui.click(more, "iconPageNext");
+                ui.clickItem(stories, 0);
+                Assert.Equal("Commuter hogs three seats on MRT train", ui.field<Label>(result, "titleScreen1").Text);
+                ui.click(result, "iconBack");
+
+                // A story that fails to download keeps to its story tab.
+                using (new line())
+                    ui.clickItem(stories, 1);
+                ui.click(result, "dockIcon2");
+                ui.click(result, "dockIcon3");
+                Assert.True(ui.field<Panel>(result, "panelScreen1").Visible);
+                Assert.Empty(ui.field<SliderList>(result, "sliderList2").Items);
+            }
+        }
+
+        [Fact]
+        public void thumbnailsStillLoadingWhenTheListChangesLandOnTheirOwnRows()
+        {
+            using (Form1 form = ui.open())
+            {
+                foreach (string[] paged in pagedLists)
+                {
+                    ui.click(form, paged[0]);
+                    UserControl view = ui.field<UserControl>(form, paged[1]);
+                    List<summaryNewsObject> page2;
+                    using (new line(300))
+                    {
+                        ui.press(view, "iconPageNext");
+                        page2 = ui.field<List<summaryNewsObject>>(view, "summaryNewsList");
+                        ui.press(view, "iconPageNext");
+                        ui.settle(form, page2);
+                    }
+                    Assert.DoesNotContain(page2, story => story.fullNewsPictureBitmap == null);
+                    Assert.Equal(ui.field<List<summaryNewsObject>>(view, "summaryNewsList").Select(story => story.fullNewsPictureBitmap),
+                        ui.field<SliderList>(view, "sliderList1").Items.Select(item => ((HeadlineCheckItem)item).Thumbnail));
+                }
+
+                ui.click(form, "dockIcon5");
+                UserControl more = ui.field<UserControl>(form, "more1");
+                SliderList list = ui.field<SliderList>(more, "sliderList1");
+                List<summaryNewsObject> category;
+                using (new line(300))
+                {
+                    ui.tapItem(list, 6);
+                    category = ui.field<List<summaryNewsObject>>(more, "summaryNewsList");
+                    ui.press(form, "dockIcon5");
+                    ui.settle(form, category);
+                }
+                Assert.Equal(16, list.Items.Count);
+                Assert.DoesNotContain(list.Items, item => category.Any(story => story.fullNewsPictureBitmap == ((HeadlineCheckItem)item).Thumbnail));
+            }
         }
 
         [Fact]
