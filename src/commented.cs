@@ -283,8 +283,7 @@ namespace stomp
         public void getImageThread(object summaryListEntry)
         {
             summaryNewsObject summaryNews = (summaryNewsObject)((object[])summaryListEntry)[0];
-            Bitmap img = utilities.getImageFromWeb(summaryNews.fullNewsPicture.ToString(), "thumbs", isVGA);
-            summaryNews.fullNewsPictureBitmap = img;
+            summaryNews.fullNewsPictureBitmap = utilities.getImageFromWeb(summaryNews.fullNewsPicture, "thumbs", isVGA);
 
             updateListImage(summaryNews, (HeadlineCheckItem)((object[])summaryListEntry)[1]);
         }

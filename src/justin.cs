@@ -147,8 +147,7 @@ namespace stomp
         public void getImageThread(object summaryListEntry)
         {
             objects.summaryNewsObject summaryNews = ((object[]) summaryListEntry)[0] as objects.summaryNewsObject;
-            Bitmap bitmap = utilities.getImageFromWeb(summaryNews.fullNewsPicture.ToString(), "thumbs", this.isVGA);
-            summaryNews.fullNewsPictureBitmap = bitmap;
+            summaryNews.fullNewsPictureBitmap = utilities.getImageFromWeb(summaryNews.fullNewsPicture, "thumbs", this.isVGA);
             this.updateListImage(summaryNews, ((object[]) summaryListEntry)[1] as ARBOControls.PPC.SliderList.HeadlineCheckItem);
         }
 
@@ -158,8 +157,7 @@ namespace stomp
             // the worker until the update has run on the UI thread.
             if (this.InvokeRequired)
             {
-                updateListImageDelegate method = new updateListImageDelegate(this.updateListImage);
-                base.Invoke(method, new object[] { summaryNews, item });
+                this.Invoke(new updateListImageDelegate(this.updateListImage), new object[] { summaryNews, item });
             }
             else
             {

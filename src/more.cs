@@ -211,7 +211,7 @@ namespace stomp
         {
             ARBOControls.PPC.SliderList.HeadlineCheckItem headLineCheckItem = Item as ARBOControls.PPC.SliderList.HeadlineCheckItem;
 
-            ((this.Parent.Parent as Form1)).displayResult(summaryNewsList[sliderList1.Items.IndexOf(headLineCheckItem)]); //open news article window
+            (this.Parent.Parent as Form1).displayResult(summaryNewsList[sliderList1.Items.IndexOf(headLineCheckItem)]); //open news article window
         }
 
         private void iconPageBack_Click(object sender, EventArgs e)
@@ -305,7 +305,7 @@ namespace stomp
             // handed to updateListImage, which marshals back to the UI thread. bitmaps[0] is the
             // list thumbnail and bitmaps[1] the large picture kept for the article view.
             summaryNewsObject summaryNews = ((object[])summaryListEntry)[0] as summaryNewsObject;
-            Bitmap[] bitmaps = utilities.getImageFromWeb(summaryNews.fullNewsPicture.ToString(), isVGA);
+            Bitmap[] bitmaps = utilities.getImageFromWeb(summaryNews.fullNewsPicture, isVGA);
             summaryNews.fullNewsPictureBitmap = bitmaps[0];
             summaryNews.fullNewsLargePictureBitmap = bitmaps[1];
             updateListImage(summaryNews, ((object[])summaryListEntry)[1] as ARBOControls.PPC.SliderList.HeadlineCheckItem);
@@ -317,11 +317,7 @@ namespace stomp
             // same entry and row before any control is touched.
             if (this.InvokeRequired)
             { 
-                updateListImageDelegate updateListImageCallback = new updateListImageDelegate(updateListImage);
-                Object[] args = new Object[2];
-                args[0] = summaryNews;
-                args[1] = headLineCheckItem;
-                this.Invoke(updateListImageCallback, args);
+                this.Invoke(new updateListImageDelegate(updateListImage), new Object[] { summaryNews, headLineCheckItem });
             }
             else
             {
@@ -449,7 +445,7 @@ namespace stomp
             sliderList1.BeginUpdate(); // Tells the list that you want to make some changes.
 
 
-            for (int i = 0; i < (int)names.Length; i++)
+            for (int i = 0; i < names.Length; i++)
             {//add items
                 ARBOControls.PPC.SliderList.HeadlineCheckItem item = new ARBOControls.PPC.SliderList.HeadlineCheckItem(sliderList1);
 

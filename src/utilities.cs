@@ -358,8 +358,7 @@ namespace stomp
             }
             if (downloadedImage == null)
             {
-                Bitmap[] notValidImage1 = new Bitmap[2];
-                return notValidImage1;
+                return new Bitmap[2];
             }
 
             Bitmap vga = null;
@@ -388,10 +387,7 @@ namespace stomp
 
             downloadedImage.Dispose();
             
-            Bitmap[] validImage = new Bitmap[2];
-            validImage[0] = vga;
-            validImage[1] = picture;
-            return validImage;
+            return new Bitmap[] { vga, picture };
         }
         /// <summary>
         /// Thumbnails are drawn onto the shared background bitmap, and other types onto a new
