@@ -143,11 +143,11 @@ namespace stomp
             // This only runs from the "load more" link, which is added only together with its
             // caption as the last two items. So the last two items are always that caption and
             // link, and both go before the next page is appended. Removing the higher index first
-            // keeps lastl - 1 pointing at the caption.
-            int lastl = sliderList2.Items.Count - 1;
+            // keeps lastIndex - 1 pointing at the caption.
+            int lastIndex = sliderList2.Items.Count - 1;
             //remove the old pagination items
-            sliderList2.RemoveItem(sliderList2.Items[lastl]);
-            sliderList2.RemoveItem(sliderList2.Items[lastl - 1]);
+            sliderList2.RemoveItem(sliderList2.Items[lastIndex]);
+            sliderList2.RemoveItem(sliderList2.Items[lastIndex - 1]);
             sliderList2.Refresh();
             sliderList2.Recalculate();
 
@@ -161,10 +161,10 @@ namespace stomp
         {
             // Same rule as for comments: the last two items are the "More Pictures Available"
             // caption and the link, removed top index first.
-            int lastl = sliderList3.Items.Count - 1;
+            int lastIndex = sliderList3.Items.Count - 1;
             //remove the old pagination items
-            sliderList3.RemoveItem(sliderList3.Items[lastl]);
-            sliderList3.RemoveItem(sliderList3.Items[lastl - 1]);
+            sliderList3.RemoveItem(sliderList3.Items[lastIndex]);
+            sliderList3.RemoveItem(sliderList3.Items[lastIndex - 1]);
             sliderList3.Refresh();
             sliderList3.Recalculate();
 
@@ -431,31 +431,31 @@ namespace stomp
             Spacer.TextColor = Color.White;
             Spacer.Font = new Font(this.Font.Name, 1, FontStyle.Regular);
 
-            ARBOControls.PPC.SliderList.TextItem moreCommentsText = new ARBOControls.PPC.SliderList.TextItem(sliderList3);
-            moreCommentsText.TextColor = Color.White;
-            moreCommentsText.Font = new Font(this.Font.Name, 8, FontStyle.Bold);
-            moreCommentsText.Text = "More Pictures Available";
-            moreCommentsText.Alignment = StringAlignment.Center;
+            ARBOControls.PPC.SliderList.TextItem morePicturesText = new ARBOControls.PPC.SliderList.TextItem(sliderList3);
+            morePicturesText.TextColor = Color.White;
+            morePicturesText.Font = new Font(this.Font.Name, 8, FontStyle.Bold);
+            morePicturesText.Text = "More Pictures Available";
+            morePicturesText.Alignment = StringAlignment.Center;
 
-            ARBOControls.PPC.SliderList.ParentItem moreCommentsLink = new ARBOControls.PPC.SliderList.ParentItem(sliderList3);
-            moreCommentsLink.TextColor = Color.Blue;
-            moreCommentsLink.Font = new Font(this.Font.Name, 6, FontStyle.Regular);
-            moreCommentsLink.Text = " ";
-            moreCommentsLink.OnThumbnailClicked += new ThumbnailClicked(picturesLoad_OnThumbnailClicked);
+            ARBOControls.PPC.SliderList.ParentItem morePicturesLink = new ARBOControls.PPC.SliderList.ParentItem(sliderList3);
+            morePicturesLink.TextColor = Color.Blue;
+            morePicturesLink.Font = new Font(this.Font.Name, 6, FontStyle.Regular);
+            morePicturesLink.Text = " ";
+            morePicturesLink.OnThumbnailClicked += new ThumbnailClicked(picturesLoad_OnThumbnailClicked);
 
             if (isVGA)
             {
                 Spacer.Background = images.vga_panel_spacer_white;
-                moreCommentsText.Background = images.vga_panel_spacer_color;
-                moreCommentsLink.Thumbnail = images.vga_load_more_pictures;
-                moreCommentsLink.Height = 110;
+                morePicturesText.Background = images.vga_panel_spacer_color;
+                morePicturesLink.Thumbnail = images.vga_load_more_pictures;
+                morePicturesLink.Height = 110;
             }
             else
             {
                 Spacer.Background = images.qvga_panel_spacer_white;
-                moreCommentsText.Background = images.qvga_panel_spacer_color;
-                moreCommentsLink.Thumbnail = images.qvga_load_more_pictures;
-                moreCommentsLink.Height = 55;
+                morePicturesText.Background = images.qvga_panel_spacer_color;
+                morePicturesLink.Thumbnail = images.qvga_load_more_pictures;
+                morePicturesLink.Height = 55;
             }
 
             #endregion
@@ -492,13 +492,13 @@ namespace stomp
             //do the pagination
             if (maxCount == newsObject.Picturecount)
             {
-                moreCommentsText.Text = "No more Pictures";
-                sliderList3.AddItem(moreCommentsText);
+                morePicturesText.Text = "No more Pictures";
+                sliderList3.AddItem(morePicturesText);
             }
             else
             {
-                sliderList3.AddItem(moreCommentsText);
-                sliderList3.AddItem(moreCommentsLink);
+                sliderList3.AddItem(morePicturesText);
+                sliderList3.AddItem(morePicturesLink);
             }
 
             sliderList3.EndUpdate();

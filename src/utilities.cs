@@ -77,10 +77,10 @@ namespace stomp
             if (rawHTML == null)
                 return null;
 
-            string[] newsFiltered1 = cleanUpHTML(filterHTML(rawHTML, beginning[0], ending[0]), false);
-            string[] newsFiltered2 = cleanUpHTML(filterHTML(rawHTML, beginning[1], ending[1]), true);
+            string[] storyFields = cleanUpHTML(filterHTML(rawHTML, beginning[0], ending[0]), false);
+            string[] dateFields = cleanUpHTML(filterHTML(rawHTML, beginning[1], ending[1]), true);
             // A page without the story text is no story; one without the date shows none.
-            if (newsFiltered1 == null)
+            if (storyFields == null)
                 return null;
 
             expandedNewsObject newsItem = new expandedNewsObject();
@@ -89,30 +89,30 @@ namespace stomp
             StringBuilder newsStoryBuilder = new StringBuilder();
             StringBuilder pictureStoryBuilder = new StringBuilder();
             int extraPictureCounter = 0;
-            if (newsFiltered2 != null)
-                newsItem.newsTime = newsFiltered2[0];
+            if (dateFields != null)
+                newsItem.newsTime = dateFields[0];
 
             // Story text runs up to the thumbnail marker line. The field after the marker starts
             // the picture text, and extraPictureCounter then points one field past it.
-            for (int count = 0; count < newsFiltered1.Length; count++)
+            for (int count = 0; count < storyFields.Length; count++)
             {
-                if (newsFiltered1[count].Trim() == "Click on thumbnails for larger image")
+                if (storyFields[count].Trim() == "Click on thumbnails for larger image")
                 {
                     extraPictureCounter = count + 1;
-                    pictureStoryBuilder = pictureStoryBuilder.Append(newsFiltered1[count + 1]);
+                    pictureStoryBuilder = pictureStoryBuilder.Append(storyFields[count + 1]);
                     extraPictureCounter++;
                     break;
                 }
 
                 // Runs of three or more "~" are cut to "~~", so breaks collapse to at most one
                 // blank line once "~" becomes "\n".
-                newsStoryBuilder = newsStoryBuilder.Append("\n" + Regex.Replace(newsFiltered1[count], "([~][~][~]+)", "~~"));
+                newsStoryBuilder = newsStoryBuilder.Append("\n" + Regex.Replace(storyFields[count], "([~][~][~]+)", "~~"));
             }
             // "&amp;" is decoded last, so "&amp;quot;" becomes "&quot;" and not a quote character.
             newsItem.newsStory = Regex.Replace(newsStoryBuilder.ToString().Replace("~", "\n"), "([\n][\n][\n]+)", "\n\n").Replace("&#39;", "'").Replace("&quot;", "\"").Replace("&amp;", "&");
 
             // Get the Extra Picture Story
-            for (int count = extraPictureCounter; count < newsFiltered1.Length - 1; count++)
+            for (int count = extraPictureCounter; count < storyFields.Length - 1; count++)
             {
                 if (count == 0)
                 {
@@ -120,7 +120,7 @@ namespace stomp
                     return newsItem;
                 }
 
-                pictureStoryBuilder = pictureStoryBuilder.Append("~" + newsFiltered1[count]);
+                pictureStoryBuilder = pictureStoryBuilder.Append("~" + storyFields[count]);
             }
             // Picture fields are joined with "~" and split again, so each array entry is one
             // field.
@@ -361,23 +361,23 @@ namespace stomp
                 return new Bitmap[2];
             }
 
-            Bitmap vga = null;
+            Bitmap background = null;
             Bitmap picture = null;
             if (isVGA == true)
             {
-                vga = images.vga_picture_background;
+                background = images.vga_picture_background;
                 picture = new Bitmap(440, 264);
             }
             else
             {
-                vga = images.qvga_picture_background;
+                background = images.qvga_picture_background;
                 picture = new Bitmap(220, 138);
             }
 
-            using (Graphics g = Graphics.FromImage(vga))
+            using (Graphics g = Graphics.FromImage(background))
             {
                 // The source rectangle starts one pixel down.
-                g.DrawImage(downloadedImage, new Rectangle(0, 0, vga.Width, vga.Height), new Rectangle(0, 1, downloadedImage.Width, downloadedImage.Height), GraphicsUnit.Pixel);
+                g.DrawImage(downloadedImage, new Rectangle(0, 0, background.Width, background.Height), new Rectangle(0, 1, downloadedImage.Width, downloadedImage.Height), GraphicsUnit.Pixel);
             }
 
             using (Graphics g = Graphics.FromImage(picture))
@@ -387,7 +387,7 @@ namespace stomp
 
             downloadedImage.Dispose();
             
-            return new Bitmap[] { vga, picture };
+            return new Bitmap[] { background, picture };
         }
         /// <summary>
         /// Thumbnails are drawn onto the shared background bitmap, and other types onto a new
@@ -437,31 +437,31 @@ namespace stomp
             }
 
 
-            Bitmap vga = null;
+            Bitmap picture = null;
 
             if (isVGA == true)
             {
                 if (imageType == "thumbs")
-                    vga = images.vga_picture_background;
+                    picture = images.vga_picture_background;
                 else
-                    vga = new Bitmap(440, 264);
+                    picture = new Bitmap(440, 264);
             }
             else
             {
                 if (imageType == "thumbs")
-                    vga = images.qvga_picture_background;
+                    picture = images.qvga_picture_background;
                 else
-                    vga = new Bitmap(220, 132);
+                    picture = new Bitmap(220, 132);
             }
 
-            using (Graphics g = Graphics.FromImage(vga))
+            using (Graphics g = Graphics.FromImage(picture))
             {
-                g.DrawImage(downloadedImage, new Rectangle(0, 0, vga.Width, vga.Height), new Rectangle(0, 1, downloadedImage.Width, downloadedImage.Height), GraphicsUnit.Pixel);
+                g.DrawImage(downloadedImage, new Rectangle(0, 0, picture.Width, picture.Height), new Rectangle(0, 1, downloadedImage.Width, downloadedImage.Height), GraphicsUnit.Pixel);
             }
            
             downloadedImage.Dispose();
 
-            return vga;
+            return picture;
         }
         /// <summary>
         /// VGA uses the smaller font size, 12 instead of 24. The number is drawn onto the resource
